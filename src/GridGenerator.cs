@@ -18,10 +18,11 @@ public class GridGenerator : NetworkBehaviour
         Transform FloorTransform = GameObject.FindGameObjectsWithTag("Floor")[0].transform;
 
         if(FloorTransform.childCount > 0){
-            // Destroy runs at the end of the frame, so childCount stays stable during this loop.
-            for (int i = 0; i < FloorTransform.childCount; i++)
+            // The editor runs this outside play mode, where only DestroyImmediate works; it shrinks
+            // childCount at once, so the loop goes from the last child.
+            for (int i = FloorTransform.childCount - 1; i >= 0; i--)
             {
-                Destroy(FloorTransform.GetChild(i).gameObject);
+                DestroyImmediate(FloorTransform.GetChild(i).gameObject);
             }
         }
         // Cell spacing comes from _prefab's rendered size, not from the loaded tile.

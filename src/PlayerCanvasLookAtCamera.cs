@@ -5,8 +5,8 @@ public class PlayerCanvasLookAtCamera : NetworkBehaviour
 {
     void Update()
     {
-        // Needs a camera tagged MainCamera. Turns the label's forward axis toward the camera every
-        // frame.
-        transform.LookAt(Camera.main.transform);
+        // Needs a camera tagged MainCamera. Turns the label's forward axis away from the camera
+        // every frame, so the camera sees its front.
+        transform.rotation = Quaternion.LookRotation(transform.position - Camera.main.transform.position);
     }
 }

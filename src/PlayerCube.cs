@@ -69,11 +69,11 @@ public class PlayerCube : NetworkBehaviour
             Debug.Log(item);
         }
 
-        // A TargetRpc runs only on the client that owns this player.
+        // Runs here, on the client where this player starts.
         TargetHealed(9);
     }
 
-    [TargetRpc]
+    [Client]
     public void TargetHealed(int amount)
     {
         transform.Find("Info").Find("Direction").GetComponent<Image>().color = new Color(250, 0, 0);

@@ -3,8 +3,8 @@ using UnityEngine;
 namespace Mirror;
 
 public class SyncVarAttribute : Attribute { }
-// Runs on the owner's client: here the host, so it runs where it is called.
-public class TargetRpcAttribute : Attribute { }
+// Runs only where a client is active: here always.
+public class ClientAttribute : Attribute { }
 
 public class NetworkBehaviour : MonoBehaviour { public virtual void OnStartClient() { } }
 

@@ -9,7 +9,6 @@ public class ContextMenu : Attribute { public ContextMenu(string itemName) { } }
 public class Object
 {
     internal static readonly List<GameObject> scene = [];
-    static readonly List<Object> marked = [];
     public string name;
     public static GameObject Instantiate(GameObject original) => original.Clone(null);
     public static GameObject Instantiate(GameObject original, Vector3 position, Quaternion rotation, Transform parent)
@@ -18,14 +17,13 @@ public class Object
         o.transform.SetPositionAndRotation(position, rotation);
         return o;
     }
-    public static void Destroy(Object obj) => marked.Add(obj);
-    // One frame: every component's Update, then what Destroy marked leaves its parent and the scene.
+    // Takes the object out of its parent and the scene at once.
+    public static void DestroyImmediate(GameObject obj) => obj.Remove();
+    // One frame: every component's Update.
     public static void Frame()
     {
         foreach (var c in scene.ToList().SelectMany(g => g.components.ToList()))
             c.GetType().GetMethod("Update", BindingFlags.Instance | BindingFlags.NonPublic)?.Invoke(c, null);
-        foreach (GameObject g in marked) g.Remove();
-        marked.Clear();
     }
 }
 
@@ -106,12 +104,6 @@ public class Transform : Component
         set => localPosition = value - (parent?.position ?? default);
     }
     public void SetPositionAndRotation(Vector3 position, Quaternion rotation) => (this.position, this.rotation) = (position, rotation);
-    public void LookAt(Transform target)
-    {
-        var d = target.position - position;
-        var toDegrees = 180 / MathF.PI;
-        rotation = Quaternion.Euler(-MathF.Atan2(d.y, MathF.Sqrt(d.x * d.x + d.z * d.z)) * toDegrees, MathF.Atan2(d.x, d.z) * toDegrees, 0);
-    }
 }
 public class RectTransform : Transform { }
 
@@ -125,6 +117,11 @@ public record struct Quaternion(Vector3 eulerAngles)
 {
     public static Quaternion identity => default;
     public static Quaternion Euler(float x, float y, float z) => new(new(x, y, z));
+    public static Quaternion LookRotation(Vector3 d)
+    {
+        var toDegrees = 180 / MathF.PI;
+        return Euler(-MathF.Atan2(d.y, MathF.Sqrt(d.x * d.x + d.z * d.z)) * toDegrees, MathF.Atan2(d.x, d.z) * toDegrees, 0);
+    }
 }
 public record struct Color(float r, float g, float b, float a = 1);
 public record struct Bounds(Vector3 size);

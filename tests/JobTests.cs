@@ -11,17 +11,14 @@ public class JobTests
     public void GenerateGridLaysCheckerboardAndReplacesOldTiles()
     {
         Scene.GenerateGrid(2, 3);
-        Object.Frame();
         var first = Scene.Tiles;
         Scene.GenerateGrid(2, 3);
-        Object.Frame();
         var tiles = Scene.Tiles;
         Assert.Equal(["0:0", "0:1", "0:2", "1:0", "1:1", "1:2"], tiles.Select(t => t.gameObject.name));
         Assert.Equal(["Cell1", "Cell2", "Cell1", "Cell2", "Cell1", "Cell2"], tiles.Select(t => t.gameObject.tag));
         Assert.Equal([new(0, 0, 0), new(0, 0, 2), new(0, 0, 3), new(2, 0, 0), new(2, 0, 2), new(2, 0, 3)], tiles.Select(t => t.localPosition));
         Assert.All(first, t => Assert.Null(t.parent));
-        Object.Destroy(Scene.Floor);
-        Object.Frame();
+        Object.DestroyImmediate(Scene.Floor);
         Assert.Throws<System.IndexOutOfRangeException>(() => Scene.GenerateGrid(2, 3));
     }
 
@@ -51,7 +48,7 @@ public class JobTests
         var label = NetworkServer.connections.Values.Last().identity.transform.Find("Info");
         Camera.main.transform.position = label.position + new Vector3(5, 0, 0);
         Object.Frame();
-        Assert.Equal(90, label.rotation.eulerAngles.y, 0.001f);
+        Assert.Equal(-90, label.rotation.eulerAngles.y, 0.001f);
         Assert.Equal(0, label.rotation.eulerAngles.x, 0.001f);
     }
 }
