@@ -9,7 +9,7 @@ public class GridGenerator : NetworkBehaviour
     [SerializeField] private GameObject _prefab;
 
     [SerializeField] private Transform _parent;
-    int cellc = 1;
+    int cellNumber = 1;
 
     [ContextMenu("Generate Grid")]
 
@@ -32,34 +32,34 @@ public class GridGenerator : NetworkBehaviour
             for (int y = 0; y < _gridSize.y; y++)
             {
                 Vector3 spawnPos = new Vector3((float)Math.Round( x * (cellMeshScale.x + _offset)), 0, (float)Math.Round(y * (cellMeshScale.z + _offset)));
-                // The name is picked before the toggle below, so cellc tells which tile this cell
+                // The name is picked before the toggle below, so cellNumber tells which tile this cell
                 // gets.
-                GameObject CellToClone = (GameObject)Resources.Load("Cell" + cellc);
+                GameObject CellToClone = (GameObject)Resources.Load("Cell" + cellNumber);
                 // An odd column gets an extra toggle at its end, so every column starts on the
                 // other colour. With height 3, column 0 is 1,2,1 and column 1 starts with 2.
                 if (y == (_gridSize.y - 1))
                 {
                     if ((_gridSize.y % 2) == 1)
                     {
-                        if (cellc == 1)
+                        if (cellNumber == 1)
                         {
-                            cellc = 2;
+                            cellNumber = 2;
                         }
-                        else if (cellc == 2)
+                        else if (cellNumber == 2)
                         {
-                            cellc = 1;
+                            cellNumber = 1;
                         }
                     }
                 }
                 else if (y != (_gridSize.y - 1))
                 {
-                    if (cellc == 1)
+                    if (cellNumber == 1)
                     {
-                        cellc = 2;
+                        cellNumber = 2;
                     }
-                    else if (cellc == 2)
+                    else if (cellNumber == 2)
                     {
-                        cellc = 1;
+                        cellNumber = 1;
                     }
                 }
                 GameObject o = Instantiate(CellToClone, spawnPos, Quaternion.identity, _parent);
