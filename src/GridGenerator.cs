@@ -51,7 +51,7 @@ public class GridGenerator : NetworkBehaviour
                         }
                     }
                 }
-                else if (y != (_gridSize.y - 1))
+                else
                 {
                     if (cellNumber == 1)
                     {
