@@ -10,7 +10,7 @@ public class NetManager : NetworkManager
         // The integer Range excludes its maximum, so x and z fall in 0 to 15.
         Vector3 randPos = new Vector3(UnityEngine.Random.Range(0, 16), 0.3f, UnityEngine.Random.Range(0, 16));
         GameObject p = GameObject.Instantiate(playerPrefab);
-        p.transform.SetPositionAndRotation(randPos, Quaternion.Euler(0, 0, 0));
+        p.transform.SetPositionAndRotation(randPos, Quaternion.identity);
         p.name = $"Player {conn.connectionId}";
         // The object is spawned on all clients before it is bound to the connection as its player.
         NetworkServer.Spawn(p);
